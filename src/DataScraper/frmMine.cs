@@ -1337,6 +1337,13 @@ namespace DataScraper
 			}
 		}
 		
+		void frmMine_Load(object sender, EventArgs e)
+		{
+			SettingLoad();
+			CheckRegOnLoad();
+			chkOnOff();
+		}
+		
 		void browser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
 		{
 			try {

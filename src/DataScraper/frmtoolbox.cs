@@ -25,7 +25,7 @@ namespace DataScraper
         private Button btn_CongigClick;
         private Button btn_captureLink;
         private Button btn_nxtpagelink;
-        private TextBox txt_capture;
+        internal TextBox txt_capture;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel toolStripStatusLabel2;
         private ContextMenuStrip moreoptions;

@@ -44,7 +44,7 @@ namespace DataScraper
 				sets.InitializeComponent();
 				// Items 2 and 3 of the alert list have to exist; otherwise the catch reports the
 				// error.
-				SetText(mainFrm.lstAlertBox.Items[2].ToString(), mainFrm.lstAlertBox.Items[3].ToString());
+				SetText(GlobalVariables.mainFormObj.lstAlertBox.Items[2].ToString(), GlobalVariables.mainFormObj.lstAlertBox.Items[3].ToString());
 			}
 			catch (Exception ex) {
 				MessageBox.Show(ex.Message + ex.StackTrace);

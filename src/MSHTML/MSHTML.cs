@@ -20,4 +20,44 @@ namespace MSHTML
         [DispId(0x3eb)]
         IHTMLElementCollection all { [DispId(0x3eb)] [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+
+    [TypeIdentifier, Guid("626FC520-A41E-11CF-A731-00A0C9082637"), ComImport]
+    public interface IHTMLDocument
+    {
+    }
+
+    [TypeIdentifier, Guid("3050F21F-98B5-11CF-BB82-00AA00BDCE0B"), ComImport]
+    public interface IHTMLElementCollection : System.Collections.IEnumerable
+    {
+        int length { get; }
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object item([In, Optional, MarshalAs(UnmanagedType.Struct)] object name, [In, Optional, MarshalAs(UnmanagedType.Struct)] object index);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLElementCollection tags([In, MarshalAs(UnmanagedType.Struct)] object tagName);
+    }
+
+    [TypeIdentifier, Guid("3050F1FF-98B5-11CF-BB82-00AA00BDCE0B"), ComImport]
+    public interface IHTMLElement
+    {
+        string className { get; }
+        string tagName { get; }
+        IHTMLElement parentElement { get; }
+        string innerText { get; }
+        string outerHTML { get; }
+        int sourceIndex { get; }
+        IHTMLElementCollection children { get; }
+        void click();
+    }
+
+    [TypeIdentifier, Guid("3050F32D-98B5-11CF-BB82-00AA00BDCE0B"), ComImport]
+    public interface IHTMLEventObj
+    {
+        IHTMLElement srcElement { get; }
+    }
+
+    [TypeIdentifier("3050f613-98b5-11cf-bb82-00aa00bdce0b", "MSHTML.HTMLDocumentEvents2_Event"), ComVisible(false)]
+    public interface HTMLDocumentEvents2_Event
+    {
+        event HTMLDocumentEvents2_onmouseupEventHandler onmouseup;
+    }
 }

@@ -1,0 +1,12 @@
+namespace DataScraper
+{
+    enum Registration_Type
+    {
+        Trial
+    }
+
+    enum EntryType
+    {
+        Old
+    }
+}

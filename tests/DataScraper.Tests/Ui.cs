@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DataScraper.Tests
+{
+	/// <summary>
+	/// Runs test bodies on one UI thread shared by all tests, answers the dialogs a job opens,
+	/// and reads the private controls of the forms.
+	/// </summary>
+	static class Ui
+	{
+		static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+		
+		static Ui()
+		{
+			Thread thread = new Thread(() => {
+				foreach (Action action in work.GetConsumingEnumerable()) {
+					action();
+				}
+			});
+			thread.IsBackground = true;
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+		}
+		
+		public static void Run(Action body)
+		{
+			Exception error = null;
+			ManualResetEvent done = new ManualResetEvent(false);
+			work.Add(() => {
+				try {
+					body();
+				} catch (Exception ex) {
+					error = ex;
+				} finally {
+					foreach (Form open in new List<Form>(OpenForms())) {
+						open.Dispose();
+					}
+					done.Set();
+				}
+			});
+			Assert.True(done.WaitOne(TimeSpan.FromSeconds(120)), "the test did not end");
+			if (error != null) {
+				ExceptionDispatchInfo.Capture(error).Throw();
+			}
+		}
+		
+		public static List<Form> OpenForms()
+		{
+			List<Form> forms = new List<Form>();
+			foreach (Form open in Application.OpenForms) {
+				forms.Add(open);
+			}
+			return forms;
+		}
+		
+		public static T Get<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+		
+		public static void Set(object owner, string name, object value)
+		{
+			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
+		}
+		
+		/// <summary>
+		/// Pumps messages until the condition holds.
+		/// </summary>
+		public static void WaitFor(Func<bool> condition, int seconds = 30)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!condition()) {
+				Assert.True(DateTime.Now < end, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(5);
+			}
+		}
+		
+		/// <summary>
+		/// Each answer acts once, in order, on the next form that opens and matches it, a
+		/// little after the form is shown.
+		/// </summary>
+		public static void Answer(params Func<Form, bool>[] answers)
+		{
+			Queue<Func<Form, bool>> pending = new Queue<Func<Form, bool>>(answers);
+			HashSet<Form> known = new HashSet<Form>(OpenForms());
+			Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 20;
+			timer.Tick += delegate {
+				foreach (Form open in OpenForms()) {
+					if (pending.Count == 0 || known.Contains(open) || !open.Visible) {
+						continue;
+					}
+					if (!seen.ContainsKey(open)) {
+						seen[open] = DateTime.Now;
+					} else if (DateTime.Now - seen[open] > TimeSpan.FromMilliseconds(300) && pending.Peek()(open)) {
+						known.Add(open);
+						pending.Dequeue();
+					}
+				}
+				if (pending.Count == 0) {
+					timer.Dispose();
+				}
+			};
+			timer.Start();
+		}
+		
+		/// <summary>
+		/// An answer that presses the message box button giving this result.
+		/// </summary>
+		public static Func<Form, bool> Box(DialogResult result)
+		{
+			return box => {
+				if (box.GetType().Name != "MessageBoxForm") {
+					return false;
+				}
+				foreach (Control item in box.Controls) {
+					if (item is Button && ((Button)item).DialogResult == result) {
+						((Button)item).PerformClick();
+						return true;
+					}
+				}
+				return false;
+			};
+		}
+		
+		public static Func<Form, bool> On<T>(Action<T> act) where T : Form
+		{
+			return form => {
+				if (!(form is T)) {
+					return false;
+				}
+				act((T)form);
+				return true;
+			};
+		}
+		
+		/// <summary>
+		/// Writes a file under a new temporary folder and gives its path.
+		/// </summary>
+		public static string File(string name, string text)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "scraper-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			string path = Path.Combine(dir, name);
+			System.IO.File.WriteAllText(path, text);
+			return path;
+		}
+		
+		/// <summary>
+		/// Points the program at a Setting.xml written for the test.
+		/// </summary>
+		public static void Settings(string autoSave, string afterRecord, string saveFile, string autoPause, string timeout = "<Timeout><Browser>10</Browser><Ajax>0</Ajax></Timeout>")
+		{
+			MainVariables.SettingXml = File("Setting.xml", "<Setting><Info><AutoSave><Checked>" + autoSave + "</Checked><AfterRecord>" + afterRecord + "</AfterRecord><SaveFile>" + saveFile + "</SaveFile></AutoSave><AutoPause><Checked>" + autoPause + "</Checked><PauseAfter>10</PauseAfter><PauseFor>2</PauseFor></AutoPause>" + timeout + "</Info></Setting>");
+		}
+	}
+}

@@ -38,6 +38,15 @@ namespace DataScraper.Tests
 			ManualResetEvent done = new ManualResetEvent(false);
 			work.Add(() => {
 				try {
+					MainVariables.Config.Clear();
+					MainVariables.MainUrls.Clear();
+					MainVariables.FollowFlag = false;
+					mainFrm.lstLink.Clear();
+					frmMine.next = true;
+					frmMine.mine = false;
+					ColumnName.columnCount = 0;
+					GlobalVariables.IsRegistered = true;
+					Settings("false", "50", "", "false");
 					body();
 				} catch (Exception ex) {
 					error = ex;
@@ -71,6 +80,51 @@ namespace DataScraper.Tests
 		public static void Set(object owner, string name, object value)
 		{
 			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
+		}
+		
+		/// <summary>
+		/// Opens the miner from a new main window, as "Mine" does.
+		/// </summary>
+		public static frmMine Miner()
+		{
+			frmMine miner = new frmMine(new mainFrm());
+			miner.Show();
+			return miner;
+		}
+		
+		/// <summary>
+		/// Presses a miner button; Start returns when the run has ended.
+		/// </summary>
+		public static void Press(frmMine miner, string button)
+		{
+			Get<ToolStripButton>(miner, button).PerformClick();
+		}
+		
+		/// <summary>
+		/// The grid's rows, without the empty new-row, each as its cell texts.
+		/// </summary>
+		public static List<string> Rows(frmMine miner)
+		{
+			List<string> rows = new List<string>();
+			foreach (DataGridViewRow row in Get<DataGridView>(miner, "dataGridView1").Rows) {
+				if (!row.IsNewRow) {
+					List<string> cells = new List<string>();
+					foreach (DataGridViewCell cell in row.Cells) {
+						cells.Add(Convert.ToString(cell.Value));
+					}
+					rows.Add(string.Join("|", cells));
+				}
+			}
+			return rows;
+		}
+		
+		public static ConfigurationClass Config(string type, string column, string xpath)
+		{
+			ConfigurationClass config = new ConfigurationClass();
+			config.Type = type;
+			config.ColumnName = column;
+			config.Xpath = xpath;
+			return config;
 		}
 		
 		/// <summary>

@@ -57,7 +57,7 @@ namespace DataScraper.Tests
 					done.Set();
 				}
 			});
-			Assert.True(done.WaitOne(TimeSpan.FromSeconds(120)), "the test did not end");
+			Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)), "the test did not end");
 			if (error != null) {
 				ExceptionDispatchInfo.Capture(error).Throw();
 			}
@@ -128,6 +128,59 @@ namespace DataScraper.Tests
 		}
 		
 		/// <summary>
+		/// Clicks the node of the page tree whose label starts with this text, as a user picks
+		/// an element; returns when the capture window has closed.
+		/// </summary>
+		public static void Pick(mainFrm main, string label)
+		{
+			TreeView tree = main.browser;
+			TreeNode node = Find(tree.Nodes, label);
+			typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+		}
+		
+		static TreeNode Find(TreeNodeCollection nodes, string label)
+		{
+			foreach (TreeNode node in nodes) {
+				TreeNode found = node.Text.StartsWith(label) ? node : Find(node.Nodes, label);
+				if (found != null) {
+					return found;
+				}
+			}
+			return null;
+		}
+		
+		/// <summary>
+		/// Answers the capture window by pressing one of its buttons.
+		/// </summary>
+		public static Func<Form, bool> Capture(string button)
+		{
+			return On<frmtoolbox>(toolbox => Get<Button>(toolbox, button).PerformClick());
+		}
+		
+		/// <summary>
+		/// Answers the column name dialog with a name, or cancels it when the name is null.
+		/// </summary>
+		public static Func<Form, bool> Column(string name)
+		{
+			return On<ColumnName>(dialog => {
+				dialog.txt_columnName.Text = name ?? "";
+				Get<Button>(dialog, name == null ? "btn_cancel" : "btn_ok").PerformClick();
+			});
+		}
+		
+		/// <summary>
+		/// A main window showing the page file.
+		/// </summary>
+		public static mainFrm Open(string page)
+		{
+			mainFrm main = new mainFrm();
+			main.Show();
+			main.txt_url.Text = page;
+			main.btn_go.PerformClick();
+			return main;
+		}
+		
+		/// <summary>
 		/// Pumps messages until the condition holds.
 		/// </summary>
 		public static void WaitFor(Func<bool> condition, int seconds = 30)
@@ -141,26 +194,25 @@ namespace DataScraper.Tests
 		}
 		
 		/// <summary>
-		/// Each answer acts once, in order, on the next form that opens and matches it, a
-		/// little after the form is shown.
+		/// Each answer acts once, in order, on a form that is open and matches it, once every
+		/// open form has been seen for a moment since the last answer. The act is posted, so
+		/// that a dialog it opens does not block the timer.
 		/// </summary>
 		public static void Answer(params Func<Form, bool>[] answers)
 		{
 			Queue<Func<Form, bool>> pending = new Queue<Func<Form, bool>>(answers);
-			HashSet<Form> known = new HashSet<Form>(OpenForms());
-			Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+			DateTime since = DateTime.Now;
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 			timer.Interval = 20;
 			timer.Tick += delegate {
+				if (DateTime.Now - since < TimeSpan.FromMilliseconds(300)) {
+					return;
+				}
 				foreach (Form open in OpenForms()) {
-					if (pending.Count == 0 || known.Contains(open) || !open.Visible) {
-						continue;
-					}
-					if (!seen.ContainsKey(open)) {
-						seen[open] = DateTime.Now;
-					} else if (DateTime.Now - seen[open] > TimeSpan.FromMilliseconds(300) && pending.Peek()(open)) {
-						known.Add(open);
+					if (pending.Count > 0 && open.Visible && pending.Peek()(open)) {
 						pending.Dequeue();
+						since = DateTime.Now;
+						break;
 					}
 				}
 				if (pending.Count == 0) {
@@ -181,7 +233,7 @@ namespace DataScraper.Tests
 				}
 				foreach (Control item in box.Controls) {
 					if (item is Button && ((Button)item).DialogResult == result) {
-						((Button)item).PerformClick();
+						box.BeginInvoke(new MethodInvoker(((Button)item).PerformClick));
 						return true;
 					}
 				}
@@ -195,7 +247,7 @@ namespace DataScraper.Tests
 				if (!(form is T)) {
 					return false;
 				}
-				act((T)form);
+				form.BeginInvoke(new MethodInvoker(() => act((T)form)));
 				return true;
 			};
 		}

@@ -382,7 +382,9 @@ namespace DataScraper
 		
 		/// <summary>
 		/// Blocks the caller while PauseMine is set, pumping messages so the pause button can clear
-		/// it. When not paused, any earlier status text is replaced with "Idle!".
+		/// it. When not paused, any earlier status text is replaced with "Idle!" and the button
+		/// reads "Pause" again, since a Resume handled inside DoEvents is followed by one more
+		/// "Resume" in the loop.
 		/// </summary>
 		void IsMinePause()
 		{
@@ -394,6 +396,7 @@ namespace DataScraper
 				}
 				if (PauseMine == false) {
 					StatusLabel.Text = "Idle!";
+					btn_pause.Text = "Pause";
 				}
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message + ex.StackTrace);

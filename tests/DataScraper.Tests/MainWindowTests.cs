@@ -34,7 +34,7 @@ namespace DataScraper.Tests
 				Assert.Equal("Apple", mainFrm.lstListview.Items[0].SubItems[0].Text);
 				main.btn_mine.PerformClick();
 				frmMine miner = (frmMine)Ui.OpenForms().Find(form => form is frmMine);
-				Ui.Press(miner, "btn_startConfig");
+				Ui.Start(miner);
 				Assert.Equal(new[] { "Apple", "Banana", "Cherry" }, Ui.Rows(miner));
 			});
 		}
@@ -69,7 +69,7 @@ namespace DataScraper.Tests
 				Assert.Equal(new Uri(page.Replace("list.html", "one.html")).AbsoluteUri, mainFrm.lstLink[0]);
 				main.btn_mine.PerformClick();
 				frmMine miner = (frmMine)Ui.OpenForms().Find(form => form is frmMine);
-				Ui.Press(miner, "btn_startConfig");
+				Ui.Start(miner);
 				Assert.Equal(new[] { "1 EUR", "2 EUR" }, Ui.Rows(miner));
 			});
 		}

@@ -13,7 +13,7 @@ namespace DataScraper.Tests
 				MainVariables.MainUrls.Add(new Uri(page).AbsoluteUri);
 				MainVariables.Config.Add(Ui.Config("TEXT", "Fruit", "HTML[0][]\\BODY[0][]\\UL[0][items]\\LI[0][]"));
 				frmMine miner = Ui.Miner();
-				Ui.Press(miner, "btn_startConfig");
+				Ui.Start(miner);
 				Assert.Equal(new[] { "Apple", "Banana & Co", "Cherry" }, Ui.Rows(miner));
 			});
 		}
@@ -25,7 +25,7 @@ namespace DataScraper.Tests
 				MainVariables.MainUrls.Add("file:///nonexistent/page.html");
 				MainVariables.Config.Add(Ui.Config("TEXT", "Fruit", "HTML[0][]\\BODY[0][]\\UL[0][]\\LI[0][]"));
 				frmMine miner = Ui.Miner();
-				Ui.Press(miner, "btn_startConfig");
+				Ui.Start(miner);
 				Assert.Empty(Ui.Rows(miner));
 				Assert.Equal("Mining finished.", Ui.Get<System.Windows.Forms.ToolStripStatusLabel>(miner, "StatusLabel").Text);
 			});

@@ -19,6 +19,7 @@ namespace DataScraper.Tests
 	static class Ui
 	{
 		static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+		static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
 		
 		static Ui()
 		{
@@ -51,6 +52,8 @@ namespace DataScraper.Tests
 				} catch (Exception ex) {
 					error = ex;
 				} finally {
+					timers.ForEach(timer => timer.Dispose());
+					timers.Clear();
 					foreach (Form open in new List<Form>(OpenForms())) {
 						open.Dispose();
 					}
@@ -74,12 +77,68 @@ namespace DataScraper.Tests
 		
 		public static T Get<T>(object owner, string name)
 		{
-			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+			return (T)Field(owner, name).GetValue(owner);
 		}
 		
 		public static void Set(object owner, string name, object value)
 		{
-			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
+			Field(owner, name).SetValue(owner, value);
+		}
+		
+		static FieldInfo Field(object owner, string name)
+		{
+			for (Type type = owner.GetType(); ; type = type.BaseType) {
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (field != null) {
+					return field;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// A timer on the UI thread that ends with the test at the latest.
+		/// </summary>
+		public static System.Windows.Forms.Timer Timer()
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timers.Add(timer);
+			return timer;
+		}
+		
+		/// <summary>
+		/// Runs the action once on the UI thread after this many milliseconds.
+		/// </summary>
+		public static void After(int milliseconds, Action action)
+		{
+			System.Windows.Forms.Timer timer = Timer();
+			timer.Interval = milliseconds;
+			timer.Tick += delegate {
+				timer.Dispose();
+				action();
+			};
+			timer.Start();
+		}
+		
+		/// <summary>
+		/// Answers the folder dialog, or the save file dialog, with this path.
+		/// </summary>
+		public static Func<Form, bool> Choose(string path)
+		{
+			return form => {
+				CommonDialog dialog = form.GetType().Name == "DialogForm" ? Get<CommonDialog>(form, "owner") : null;
+				if (dialog is FolderBrowserDialog) {
+					form.BeginInvoke(new MethodInvoker(() => {
+						((FolderBrowserDialog)dialog).SelectedPath = path;
+						Get<Button>(dialog, "okButton").PerformClick();
+					}));
+				} else if (dialog is SaveFileDialog) {
+					form.BeginInvoke(new MethodInvoker(() => {
+						Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+						Get<Button>(dialog, "openSaveButton").PerformClick();
+					}));
+				}
+				return dialog != null;
+			};
 		}
 		
 		/// <summary>
@@ -92,12 +151,19 @@ namespace DataScraper.Tests
 			return miner;
 		}
 		
-		/// <summary>
-		/// Presses a miner button; Start returns when the run has ended.
-		/// </summary>
 		public static void Press(frmMine miner, string button)
 		{
 			Get<ToolStripButton>(miner, button).PerformClick();
+		}
+		
+		/// <summary>
+		/// Presses Start and waits for the end of the run, when Start is enabled again (an
+		/// auto-save clears the flag that Start's own wait watches).
+		/// </summary>
+		public static void Start(frmMine miner)
+		{
+			Press(miner, "btn_startConfig");
+			WaitFor(() => Get<ToolStripButton>(miner, "btn_startConfig").Enabled);
 		}
 		
 		/// <summary>
@@ -202,7 +268,7 @@ namespace DataScraper.Tests
 		{
 			Queue<Func<Form, bool>> pending = new Queue<Func<Form, bool>>(answers);
 			DateTime since = DateTime.Now;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			System.Windows.Forms.Timer timer = Timer();
 			timer.Interval = 20;
 			timer.Tick += delegate {
 				if (DateTime.Now - since < TimeSpan.FromMilliseconds(300)) {
@@ -223,16 +289,16 @@ namespace DataScraper.Tests
 		}
 		
 		/// <summary>
-		/// An answer that presses the message box button giving this result.
+		/// An answer that presses the message box button with this text.
 		/// </summary>
-		public static Func<Form, bool> Box(DialogResult result)
+		public static Func<Form, bool> Box(string text)
 		{
 			return box => {
 				if (box.GetType().Name != "MessageBoxForm") {
 					return false;
 				}
 				foreach (Control item in box.Controls) {
-					if (item is Button && ((Button)item).DialogResult == result) {
+					if (item is Button && item.Text == text) {
 						box.BeginInvoke(new MethodInvoker(((Button)item).PerformClick));
 						return true;
 					}

@@ -203,7 +203,8 @@ namespace DataScraper.Tests
 				System.Windows.Forms.Timer poll = Ui.Timer();
 				poll.Interval = 20;
 				poll.Tick += delegate {
-					if (first == null && File.Exists(saveFile)) {
+					// While the miner waits for the second page's content, no save is running.
+					if (first == null && Ui.Get<ToolStripStatusLabel>(miner, "StatusLabel").Text.StartsWith("Waiting for the content of " + MainVariables.MainUrls[1])) {
 						first = File.ReadAllText(saveFile);
 					}
 				};

@@ -85,5 +85,43 @@ namespace DataScraper.Tests
 				Assert.Equal("Next", MainVariables.Config[0].RegEXEpression);
 			});
 		}
+		
+		[Fact]
+		public void MoreContentAndAKeywordTrimShapeTheCapture()
+		{
+			Ui.Run(() => {
+				mainFrm main = Ui.Open(Ui.File("list.html", List));
+				Ui.Answer(Ui.On<frmtoolbox>(toolbox => {
+					Ui.Get<ToolStripMenuItem>(toolbox, "moreContentToolStripMenuItem").PerformClick();
+					Ui.Get<TextBox>(toolbox, "txt_regex").Text = "*Cherry";
+					Ui.Get<Button>(toolbox, "btn_applyregex").PerformClick();
+					Ui.Get<Button>(toolbox, "btn_capturetxt").PerformClick();
+				}), Ui.Column("Fruits"));
+				Ui.Pick(main, "LI  Apple");
+				Assert.Equal("HTML[0][]\\BODY[0][]\\UL[0][]", MainVariables.Config[0].Xpath);
+				Assert.Equal("AppleBanana", mainFrm.lstListview.Items[0].SubItems[0].Text);
+				main.btn_mine.PerformClick();
+				frmMine miner = (frmMine)Ui.OpenForms().Find(form => form is frmMine);
+				Ui.Start(miner);
+				Assert.Equal(new[] { "AppleBanana" }, Ui.Rows(miner));
+			});
+		}
+		
+		[Fact]
+		public void AClickCaptureIsClickedWhenMining()
+		{
+			Ui.Run(() => {
+				string page = Ui.File("list.html", "<html><body><p><a href=\"more.html\">More</a> fruit</p></body></html>");
+				mainFrm main = Ui.Open(page);
+				Ui.Answer(Ui.Capture("btn_CongigClick"));
+				Ui.Pick(main, "A  More");
+				Assert.Equal("CLICK", MainVariables.Config[0].Type);
+				main.btn_mine.PerformClick();
+				frmMine miner = (frmMine)Ui.OpenForms().Find(form => form is frmMine);
+				Ui.Start(miner);
+				object browser = Ui.Get<object>(miner, "browser");
+				Assert.Equal(new Uri(page.Replace("list.html", "more.html")), browser.GetType().GetProperty("Url").GetValue(browser));
+			});
+		}
 	}
 }

@@ -671,7 +671,7 @@ namespace DataScraper
             btn_click.ForeColor = Color.MidnightBlue;
             btn_click.Name = "btn_click";
             btn_click.UseVisualStyleBackColor = false;
-            btn_click.MouseClick += new MouseEventHandler(btn_click_MouseClick);
+            btn_click.MouseDown += new MouseEventHandler(btn_click_MouseClick);
             // 
             // btn_movetonext
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -92,6 +93,10 @@ namespace DataScraper.Tests
 			Ui.Run(() => {
 				mainFrm main = Ui.Open(Ui.File("list.html", List));
 				Ui.Answer(Ui.On<frmtoolbox>(toolbox => {
+					Button more = Ui.Get<Button>(toolbox, "btn_click");
+					typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(more, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+					more.PerformClick();
+				}), Ui.On<frmtoolbox>(toolbox => {
 					Ui.Get<ToolStripMenuItem>(toolbox, "moreContentToolStripMenuItem").PerformClick();
 					Ui.Get<TextBox>(toolbox, "txt_regex").Text = "*Cherry";
 					Ui.Get<Button>(toolbox, "btn_applyregex").PerformClick();

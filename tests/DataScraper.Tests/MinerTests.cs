@@ -110,8 +110,8 @@ namespace DataScraper.Tests
 				ToolStripButton pause = Ui.Get<ToolStripButton>(miner, "btn_pause");
 				List<string> seen = new List<string>();
 				Ui.After(1500, pause.PerformClick);
-				Ui.After(3000, () => seen.Add(pause.Text + " " + Ui.Rows(miner).Count));
-				Ui.After(4500, () => {
+				Ui.After(2500, () => seen.Add(pause.Text + " " + Ui.Rows(miner).Count));
+				Ui.After(3000, () => {
 					seen.Add(pause.Text + " " + Ui.Rows(miner).Count);
 					pause.PerformClick();
 				});

@@ -60,7 +60,9 @@ namespace DataScraper.Tests
 					done.Set();
 				}
 			});
-			Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)), "the test did not end");
+			if (!done.WaitOne(TimeSpan.FromSeconds(60))) {
+				Assert.True(false, "the test did not end; open: " + string.Join(", ", OpenForms().ConvertAll(form => form.GetType().Name == "MessageBoxForm" ? "message box: " + Get<string>(form, "msgbox_text") : form.GetType().Name)));
+			}
 			if (error != null) {
 				ExceptionDispatchInfo.Capture(error).Throw();
 			}
@@ -157,13 +159,14 @@ namespace DataScraper.Tests
 		}
 		
 		/// <summary>
-		/// Presses Start and waits for the end of the run, when Start is enabled again (an
-		/// auto-save clears the flag that Start's own wait watches).
+		/// Presses Start and waits for the end of the run: Start enabled again (an auto-save
+		/// clears the flag that Start's own wait watches) and the worker done (Stop enables
+		/// Start before the worker has ended).
 		/// </summary>
 		public static void Start(frmMine miner)
 		{
 			Press(miner, "btn_startConfig");
-			WaitFor(() => Get<ToolStripButton>(miner, "btn_startConfig").Enabled);
+			WaitFor(() => Get<ToolStripButton>(miner, "btn_startConfig").Enabled && !GlobalVariables.IsBusy);
 		}
 		
 		/// <summary>

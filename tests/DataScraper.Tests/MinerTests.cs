@@ -221,13 +221,16 @@ namespace DataScraper.Tests
 			Ui.Run(() => {
 				frmMine miner = SlowRun("false", "", "true");
 				string paused = null;
-				Ui.After(100, () => {
-					Ui.Set(miner, "timeReset", 2);
-					Ui.Set(miner, "timeElapsed", 3);
-				});
+				bool started = false;
 				System.Windows.Forms.Timer poll = Ui.Timer();
 				poll.Interval = 20;
 				poll.Tick += delegate {
+					// Once the run has started, the pause comes in two seconds and lasts about one.
+					if (!started && !Ui.Get<ToolStripButton>(miner, "btn_startConfig").Enabled) {
+						started = true;
+						Ui.Set(miner, "timeReset", 2);
+						Ui.Set(miner, "timeElapsed", 3);
+					}
 					string status = Ui.Get<ToolStripStatusLabel>(miner, "StatusLabel").Text;
 					if (paused == null && status.StartsWith("Auto-paused")) {
 						paused = status;

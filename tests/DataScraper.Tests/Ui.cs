@@ -55,13 +55,23 @@ namespace DataScraper.Tests
 					timers.ForEach(timer => timer.Dispose());
 					timers.Clear();
 					foreach (Form open in new List<Form>(OpenForms())) {
+						// A miner that goes asks first, which would hold the next test.
+						if (open is frmMine) {
+							Set(open, "closeit", true);
+						}
 						open.Dispose();
 					}
 					done.Set();
 				}
 			});
 			if (!done.WaitOne(TimeSpan.FromSeconds(60))) {
-				Assert.True(false, "the test did not end; open: " + string.Join(", ", OpenForms().ConvertAll(form => form.GetType().Name == "MessageBoxForm" ? "message box: " + Get<string>(form, "msgbox_text") : form.GetType().Name)));
+				string open = string.Join(", ", OpenForms().ConvertAll(form => form.GetType().Name == "MessageBoxForm" ? "message box: " + Get<string>(form, "msgbox_text") : form.GetType().Name));
+				// A message box left open holds the UI thread; pressing it lets the next tests run.
+				foreach (Form box in OpenForms().FindAll(form => form.GetType().Name == "MessageBoxForm")) {
+					box.BeginInvoke(new MethodInvoker(((Button)box.Controls[0]).PerformClick));
+				}
+				done.WaitOne(TimeSpan.FromSeconds(60));
+				Assert.True(false, "the test did not end; open: " + open);
 			}
 			if (error != null) {
 				ExceptionDispatchInfo.Capture(error).Throw();
@@ -165,6 +175,10 @@ namespace DataScraper.Tests
 		/// </summary>
 		public static void Start(frmMine miner)
 		{
+			// The windows a pick just closed settle first: Mono walks its timer list from the
+			// miner's worker thread too.
+			DateTime settled = DateTime.Now.AddMilliseconds(300);
+			WaitFor(() => DateTime.Now > settled);
 			Press(miner, "btn_startConfig");
 			WaitFor(() => Get<ToolStripButton>(miner, "btn_startConfig").Enabled && !GlobalVariables.IsBusy);
 		}

@@ -384,10 +384,15 @@ namespace DataScraper
 		/// Blocks the caller while PauseMine is set, pumping messages so the pause button can clear
 		/// it. When not paused, any earlier status text is replaced with "Idle!" and the button
 		/// reads "Pause" again, since a Resume handled inside DoEvents is followed by one more
-		/// "Resume" in the loop.
+		/// "Resume" in the loop. A worker's call runs on the UI thread, like AutoPauseProcess, so
+		/// that the controls are only touched there.
 		/// </summary>
 		void IsMinePause()
 		{
+			if (dataGridView1.InvokeRequired) {
+				dataGridView1.Invoke(new MethodInvoker(IsMinePause));
+				return;
+			}
 			try {
 				while (PauseMine == true) {
 					Application.DoEvents();

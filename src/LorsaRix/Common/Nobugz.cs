@@ -22,6 +22,7 @@ namespace LorsaRix.Common
                 }
                 Timer timer = new Timer();
                 int ticks = 0;
+                bool found = false;
                 timer.Interval = 10;
                 timer.Tick += delegate
                 {
@@ -46,14 +47,14 @@ namespace LorsaRix.Common
                             {
                                 buttons[i].Text = texts[i];
                             }
-                            ticks = int.MaxValue;
+                            found = true;
                             break;
                         }
                     }
                     catch
                     { }
                     // The box is looked for during ten seconds at most.
-                    if (ticks == int.MaxValue || ++ticks > 1000)
+                    if (found || ++ticks > 1000)
                     {
                         timer.Dispose();
                     }

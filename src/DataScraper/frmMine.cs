@@ -978,11 +978,12 @@ namespace DataScraper
 						MainVariables.MatchString = HttpUtility.HtmlDecode(MainVariables.MatchString);
 						dataGridView1.Invoke(new MethodInvoker(delegate {
 						                                       	try {
-						                                       		// URL is the main page being mined, even while a
-						                                       		// followed link is loaded. If resolving fails,
-						                                       		// ScrapData keeps its previous value.
-						                                       		MainVariables.ScrapData = ToAbsoluteUrl(MainVariables.MatchString, URL);
+						                                       		// The link is resolved against the page loaded
+						                                       		// now, a followed link's page included. If
+						                                       		// resolving fails, the link is taken as found.
+						                                       		MainVariables.ScrapData = ToAbsoluteUrl(MainVariables.MatchString, browser.Url.AbsoluteUri);
 						                                       	} catch {
+						                                       		MainVariables.ScrapData = MainVariables.MatchString;
 						                                       	}
 						                                       }));
 					} catch (Exception) {
@@ -1000,8 +1001,9 @@ namespace DataScraper
 						MainVariables.MatchString = HttpUtility.HtmlDecode(MainVariables.MatchString);
 						dataGridView1.Invoke(new MethodInvoker(delegate {
 						                                       	try {
-						                                       		MainVariables.ScrapData = ToAbsoluteUrl(MainVariables.MatchString, URL);
+						                                       		MainVariables.ScrapData = ToAbsoluteUrl(MainVariables.MatchString, browser.Url.AbsoluteUri);
 						                                       	} catch {
+						                                       		MainVariables.ScrapData = MainVariables.MatchString;
 						                                       	}
 						                                       }));
 						MainVariables.FollowLinks[MainVariables.FollowNumber - 1].Add(MainVariables.ScrapData);
@@ -1020,7 +1022,7 @@ namespace DataScraper
 						MainVariables.MatchString = HttpUtility.HtmlDecode(MainVariables.MatchString);
 						dataGridView1.Invoke(new MethodInvoker(delegate {
 						                                       	try {
-						                                       		MainVariables.ScrapData = ToAbsoluteUrl(MainVariables.MatchString, URL);
+						                                       		MainVariables.ScrapData = ToAbsoluteUrl(MainVariables.MatchString, browser.Url.AbsoluteUri);
 						                                       	} catch {
 						                                       	}
 						                                       }));

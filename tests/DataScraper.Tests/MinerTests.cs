@@ -48,7 +48,7 @@ namespace DataScraper.Tests
 		public void LinksComeOutAbsoluteAndTheTrimAndFiltersShapeTheCells()
 		{
 			Ui.Run(() => {
-				string page = Page("page.html", "<ul><li>Order</li><li></li></ul><p><a href=\"sub/item.html\">Item</a></p><div>Call +1 555 123 4567 or mail ann@shop.com at http://shop.example/x</div>");
+				string page = Page("page.html", "<ul><li>Order</li><li></li></ul><p><a href=\"sub/item.html\">Item</a></p><p><a href=\"http://\">Bad</a></p><div>Call +1 555 123 4567 or mail ann@shop.com at http://shop.example/x</div>");
 				MainVariables.MainUrls.Add(page);
 				MainVariables.Config.Add(Ui.Config("TEXT", "Name", Items));
 				MainVariables.Config.Add(Ui.Config("LINK", "Link", "HTML[0][]\\BODY[0][]\\P[0][]\\A[0][]"));
@@ -66,7 +66,7 @@ namespace DataScraper.Tests
 				Ui.Start(miner);
 				Assert.Equal(new[] {
 					"Order|" + new Uri(new Uri(page), "sub/item.html").AbsoluteUri + "|Call +1 555 123 4567 |+1 555 123 4567  |ann@shop.com  |http://shop.example/x  ",
-					"N/A|||||"
+					"N/A|http://||||"
 				}, Ui.Rows(miner));
 			});
 		}
@@ -85,6 +85,25 @@ namespace DataScraper.Tests
 				frmMine miner = Ui.Miner();
 				Ui.Start(miner);
 				Assert.Equal(new[] { "Apple", "Banana" }, Ui.Rows(miner));
+			});
+		}
+		
+		[Fact]
+		public void ALinkOnAFollowedPageIsResolvedAgainstThatPage()
+		{
+			Ui.Run(() => {
+				string page = Page("list.html", "<p><a href=\"sub/one.html\">One</a></p>");
+				string sub = Directory.CreateDirectory(Path.Combine(Folder(page), "sub")).FullName;
+				Page("one.html", "<p><a href=\"more.html\">More</a></p>", sub);
+				MainVariables.MainUrls.Add(page);
+				ConfigurationClass follow = Ui.Config("FOLLOW", "", "HTML[0][]\\BODY[0][]\\P[0][]\\A[0][]");
+				follow.FollowNumber = 1;
+				ConfigurationClass link = Ui.Config("LINK", "More", follow.Xpath);
+				link.FollowLink = true;
+				MainVariables.Config.AddRange(new[] { follow, link });
+				frmMine miner = Ui.Miner();
+				Ui.Start(miner);
+				Assert.Equal(new[] { new Uri(Path.Combine(sub, "more.html")).AbsoluteUri }, Ui.Rows(miner));
 			});
 		}
 		
@@ -262,7 +281,7 @@ namespace DataScraper.Tests
 			Ui.Run(() => {
 				string page = Ui.File("list.html", "<html><body><ul><li>Apple</li><li>Banana</li></ul><p><a href=\"one.html\">One</a></p></body></html>");
 				string linked = page.Replace("list.html", "one.html");
-				File.WriteAllText(linked, "<html><body><ul><li>Pear</li></ul><p class=\"price\">1 EUR</p></body></html>");
+				File.WriteAllText(linked, "<html><body><ul><li>Pear</li></ul><p class=\"price\">1 EUR</p><div><a href=\"sub/more.html\">More</a></div></body></html>");
 				mainFrm main = Ui.Open(page);
 				Ui.Answer(Ui.Capture("btn_capturetxt"), Ui.Column("Fruit"));
 				Ui.Pick(main, "LI  Apple");
@@ -272,11 +291,13 @@ namespace DataScraper.Tests
 				Ui.Pick(main, "A  One");
 				Ui.Answer(Ui.Capture("btn_capturetxt"), Ui.Column("Price"));
 				Ui.Pick(main, "P.price");
-				File.WriteAllText(linked, "<html><body><ul><li>Plum</li></ul><p class=\"price\">3 EUR</p></body></html>");
+				Ui.Answer(Ui.Capture("btn_captureLink"), Ui.Column("More"));
+				Ui.Pick(main, "A  More");
+				File.WriteAllText(linked, "<html><body><ul><li>Plum</li></ul><p class=\"price\">3 EUR</p><div><a href=\"sub/more.html\">More</a></div></body></html>");
 				main.btn_mineList.PerformClick();
 				frmMine miner = (frmMine)Ui.OpenForms().Find(form => form is frmMine);
 				Ui.Start(miner);
-				Assert.Equal(new[] { "Plum|3 EUR", "Banana|1 EUR" }, Ui.Rows(miner));
+				Assert.Equal(new[] { "Plum|3 EUR|" + new Uri(new Uri(linked), "sub/more.html").AbsoluteUri, "Banana|1 EUR|sub/more.html" }, Ui.Rows(miner));
 			});
 		}
 		

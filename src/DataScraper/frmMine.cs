@@ -237,9 +237,6 @@ namespace DataScraper
 			                                       		
 			                                       		browser.Navigate(URL);
 			                                       		
-			                                       		while (browser.ReadyState != WebBrowserReadyState.Complete) {
-			                                       			Application.DoEvents();
-			                                       		}
 			                                       		// Time_Out_Tick takes one from TimeOutCounter per
 			                                       		// second, so the wait ends after about BowserTimeOut
 			                                       		// seconds. A Windows Forms timer only ticks while
@@ -249,6 +246,9 @@ namespace DataScraper
 			                                       		TimeOutCounter = BowserTimeOut;
 			                                       		Time_Out.Enabled = true;
 			                                       		Time_Out.Start();
+			                                       		while (browser.ReadyState != WebBrowserReadyState.Complete && StopMine == false && TimeOutCounter > 0) {
+			                                       			Application.DoEvents();
+			                                       		}
 			                                       		
 			                                       		//for navigation
 			                                       		try {

@@ -19,6 +19,7 @@ namespace DataScraper
                 if (RetRegistryParent == null)
                     RetRegistryParent = RegistryRoot.CreateSubKey(GlobalVariables.super_category);
 
+                RegistryRoot.Close();
                 RegistryRoot = RetRegistryParent;
                 RetRegistryParent = RegistryRoot.OpenSubKey(GlobalVariables.ProductRegistryKey, true);
                 if (RetRegistryParent == null)

@@ -25,7 +25,7 @@ namespace DataScraper
             // Runs with i from 1 through 24 inclusive, adding exactly one character per pass.
             for (i = 1; i <= number_of_chars; i++)
             {
-                int cycle = rand.Next(1, 35);
+                int cycle = rand.Next(1, 36);
                 rand_id_format = rand_id_format + assign_rand_value(cycle);
             }
             return rand_id_format;

@@ -1600,7 +1600,7 @@ namespace DataScraper
 					int lfrmIndex = MainVariables.RegEXString.IndexOf("*");
 					int sIndex = tmpStr.IndexOf(MainVariables.RegEXString.Replace("*", ""));
 					if (lfrmIndex == 0) {
-						if (sIndex > 0) {
+						if (sIndex >= 0) {
 							tmpStr = tmpStr.Substring(0, sIndex);
 						}
 						tmpStr = tmpStr.Replace(MainVariables.RegEXString, "");
@@ -1637,7 +1637,7 @@ namespace DataScraper
 			}
 			try {
 				using (WebClient Client = new WebClient()) {
-					if (MainVariables.MatchString != "") {
+					if (MainVariables.MatchString != "" && ImageSaveLoc != "") {
 						try {
 							Client.DownloadFile(MainVariables.MatchString, ImageSaveLoc + "\\" + DownloadFileName);
 						} catch {

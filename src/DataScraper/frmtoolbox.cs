@@ -331,7 +331,10 @@ namespace DataScraper
         private void moreContentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Widens the selection by one level. load() may then climb further, and it
-            // re-evaluates which buttons are enabled.
+            // re-evaluates which buttons are enabled. A sibling chosen through the menu is
+            // widened, and the capture then keeps the widened element.
+            CheckForSiblingsElement();
+            SiblingsElement = null;
             if (MainVariables.ActiveElement.parentElement != null)
             {
                 MainVariables.ActiveElement = MainVariables.ActiveElement.parentElement;
@@ -444,8 +447,8 @@ namespace DataScraper
 
                 if (StarPosition == 0)
                 {
-                    // A keyword at position 0, or one not found (-1), cuts nothing.
-                    if (KeyPosition > 0)
+                    // A keyword not found (-1) cuts nothing.
+                    if (KeyPosition >= 0)
                     {
                         TempCapturedText = TempCapturedText.Substring(0, KeyPosition);
                     }

@@ -1590,7 +1590,7 @@ namespace DataScraper
 		void ApplyregEx()
 		{
 			try {
-				if (MainVariables.RegEXString.Length > 0) {
+				if (MainVariables.RegEXString.Length > 0 && ReferenceEquals(MainVariables.ScrapData, null) == false) {
 					string tmpStr = MainVariables.ScrapData;
 					// This is not a regular expression but a literal marker with an optional "*".
 					// With a leading "*", the text before the marker is kept: "*kg" on "12 kg box"

@@ -61,12 +61,14 @@ namespace DataScraper.Tests
 				mail.CaptureEmail = true;
 				ConfigurationClass url = Ui.Config("TEXT", "Url", div);
 				url.CaptureURL = true;
-				MainVariables.Config.AddRange(new[] { trim, phone, mail, url });
+				ConfigurationClass cut = Ui.Config("TEXT", "Cut", Items);
+				cut.RegEXEpression = "*r";
+				MainVariables.Config.AddRange(new[] { trim, phone, mail, url, cut });
 				frmMine miner = Ui.Miner();
 				Ui.Start(miner);
 				Assert.Equal(new[] {
-					"Order|" + new Uri(new Uri(page), "sub/item.html").AbsoluteUri + "|Call +1 555 123 4567 |+1 555 123 4567  |ann@shop.com  |http://shop.example/x  ",
-					"N/A|http://||||"
+					"Order|" + new Uri(new Uri(page), "sub/item.html").AbsoluteUri + "|Call +1 555 123 4567 |+1 555 123 4567  |ann@shop.com  |http://shop.example/x  |O",
+					"N/A|http://|||||N/A"
 				}, Ui.Rows(miner));
 			});
 		}

@@ -195,7 +195,7 @@ namespace DataScraper
 					dataGridView1.Invoke(new MethodInvoker(delegate {
 					                                       	try {
 					                                       		BrowserNavigation(tempURL);
-					                                       		StatusLabel.Text = StatusLabel.Text = frmMain.lstAlertBox.Items[63].ToString() + tempURL;
+					                                       		StatusLabel.Text = frmMain.lstAlertBox.Items[63].ToString() + tempURL;
 					                                       	} catch {
 					                                       	}
 					                                       }));
@@ -447,18 +447,12 @@ namespace DataScraper
 				// well.
 				ArrayUrl = MainVariables.MainUrls.ToArray();
 				for (int i = 0; i < ArrayUrl.Length; i++) {
-					if (chk_boxnumberofpages.Checked == true) {
-					} else {
-						// pagecounter has a minimum of 1 and i starts at 0, so a value of 2 visits
-						// the first two URLs. When the box is checked, there is no limit.
-						if (i >= pagecounter.Value) {
-							break;
-						}
+					// pagecounter has a minimum of 1 and i starts at 0, so a value of 2 visits the
+					// first two URLs. When the box is checked, there is no limit.
+					if (chk_boxnumberofpages.Checked == false && i >= pagecounter.Value) {
+						break;
 					}
 					URL = ArrayUrl[i];
-					
-					
-					
 					IsMinePause();
 					// The auto-save threshold is the AfterRecord text from the settings, or 50
 					// when it is not a number. rowsCountAsc counts cells written, not rows.
@@ -480,7 +474,7 @@ namespace DataScraper
 					dataGridView1.Invoke(new MethodInvoker(delegate {
 					                                       	try {
 					                                       		BrowserNavigation(URL);
-					                                       		StatusLabel.Text = StatusLabel.Text = frmMain.lstAlertBox.Items[63].ToString() + URL;
+					                                       		StatusLabel.Text = frmMain.lstAlertBox.Items[63].ToString() + URL;
 					                                       		// The last grid row is treated as the empty new-row,
 					                                       		// so RowsCount is the row index where this page's
 					                                       		// rows start.
@@ -550,7 +544,7 @@ namespace DataScraper
 							dataGridView1.Invoke(new MethodInvoker(delegate {
 							                                       	try {
 							                                       		BrowserNavigation(Link);
-							                                       		StatusLabel.Text = StatusLabel.Text = frmMain.lstAlertBox.Items[63].ToString() + Link;
+							                                       		StatusLabel.Text = frmMain.lstAlertBox.Items[63].ToString() + Link;
 							                                       		
 							                                       	} catch {
 							                                       	}
@@ -764,7 +758,7 @@ namespace DataScraper
 							// i becomes the 0-based position among earlier siblings with the same
 							// tag, so the third TD gives "TD[2]". The comparison uses RemoveClass,
 							// so the class part is ignored here.
-							IHTMLElementCollection bothSideChild = ((IHTMLElement)ChildEle.parentElement).children;
+							IHTMLElementCollection bothSideChild = ChildEle.parentElement.children;
 							int i = 0;
 							foreach (IHTMLElement br in bothSideChild) {
 								Application.DoEvents();
@@ -776,7 +770,7 @@ namespace DataScraper
 								if (Index1 == Index2) {
 									break;
 								}
-								if (br.tagName.ToUpper() == ((IHTMLElement)ChildEle).tagName.ToUpper()) {
+								if (br.tagName.ToUpper() == ChildEle.tagName.ToUpper()) {
 									i++;
 								}
 							}
@@ -802,7 +796,7 @@ namespace DataScraper
 								MatchEle.Add(ChildEle);
 								FilterValue.Add(ChildEle);
 							} else if (ilevel + 1 < MainVariables.ArrayofGlobalXpath.Length && MainVariables.FollowFlag == false) {
-								IHTMLElementCollection ChildChild = ((IHTMLElement)ChildEle).children;
+								IHTMLElementCollection ChildChild = ChildEle.children;
 								//in case of dinamic adding
 								i = 0;
 								foreach (IHTMLElement bChilde in ChildChild) {
@@ -967,10 +961,10 @@ namespace DataScraper
 						MainVariables.MatchString = Regex.Match(ScrapElement.outerHTML, @"href\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
 						// When there is no href, the first absolute http(s) URL in the element's
 						// HTML is used instead.
-						if ((MainVariables.MatchString == "" || ReferenceEquals(MainVariables.MatchString, null)) && (MainVariables.MatchString == "" || ReferenceEquals(MainVariables.MatchString, null))) {
+						if (MainVariables.MatchString == "" || MainVariables.MatchString == null) {
 							MatchCollection AnchorMatches = Regex.Matches(ScrapElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
 							foreach (Match AnchorMatch in AnchorMatches) {
-								MainVariables.MatchString += AnchorMatch.Value.ToString();
+								MainVariables.MatchString += AnchorMatch.Value;
 								break;
 							}
 						}
@@ -991,10 +985,10 @@ namespace DataScraper
 				} else if (MainVariables.CaptureType == "FOLLOW") {
 					try {
 						MainVariables.MatchString = Regex.Match(ScrapElement.outerHTML, @"href\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
-						if ((MainVariables.MatchString == "" || ReferenceEquals(MainVariables.MatchString, null)) && (MainVariables.MatchString == "" || ReferenceEquals(MainVariables.MatchString, null))) {
+						if (MainVariables.MatchString == "" || MainVariables.MatchString == null) {
 							MatchCollection AnchorMatches = Regex.Matches(ScrapElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
 							foreach (Match AnchorMatch in AnchorMatches) {
-								MainVariables.MatchString += AnchorMatch.Value.ToString();
+								MainVariables.MatchString += AnchorMatch.Value;
 								break;
 							}
 						}
@@ -1012,10 +1006,10 @@ namespace DataScraper
 				} else if (MainVariables.CaptureType == "MULTIPLE") {
 					try {
 						MainVariables.MatchString = Regex.Match(ScrapElement.outerHTML, @"href\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
-						if ((MainVariables.MatchString == "" || ReferenceEquals(MainVariables.MatchString, null)) && (MainVariables.MatchString == "" || ReferenceEquals(MainVariables.MatchString, null))) {
+						if (MainVariables.MatchString == "" || MainVariables.MatchString == null) {
 							MatchCollection AnchorMatches = Regex.Matches(ScrapElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
 							foreach (Match AnchorMatch in AnchorMatches) {
-								MainVariables.MatchString += AnchorMatch.Value.ToString();
+								MainVariables.MatchString += AnchorMatch.Value;
 								break;
 							}
 						}
@@ -1048,7 +1042,7 @@ namespace DataScraper
 				                                       			CaptureUrl();
 				                                       			CaptureNumber();
 				                                       			CaptureEmail();
-				                                       			if (ReferenceEquals(MainVariables.ScrapData, null)) {
+				                                       			if (MainVariables.ScrapData == null) {
 				                                       				MainVariables.ScrapData = "N/A";
 				                                       			} else if (MainVariables.ScrapData.Trim() == "") {
 				                                       				MainVariables.ScrapData = "N/A";
@@ -1084,7 +1078,6 @@ namespace DataScraper
 				                                       			}
 				                                       		}
 				                                       	} catch {
-				                                       	} finally {
 				                                       	}
 				                                       }));
 				
@@ -1096,14 +1089,14 @@ namespace DataScraper
 		void CaptureNumber()
 		{
 			try {
-				if (MainVariables.CaptureNumber == true && ReferenceEquals(MainVariables.ScrapData, null) == false && MainVariables.ScrapData != "") {
+				if (MainVariables.CaptureNumber == true && MainVariables.ScrapData != null && MainVariables.ScrapData != "") {
 					// Starts with a digit or "+", continues with digits or separators, and ends in
 					// three digits, so at least five characters. For example, "call 0123 456 789"
 					// gives "0123 456 789".
 					MatchCollection uriMatches = Regex.Matches(MainVariables.ScrapData, @"[0-9\+]+[0-9\-\(\)\+\/\ \;]+[0-9][0-9][0-9]");
 					MainVariables.ScrapData = "";
 					foreach (Match uriMatch in uriMatches) {
-						MainVariables.ScrapData += uriMatch.Value.ToString() + "  ";
+						MainVariables.ScrapData += uriMatch.Value + "  ";
 					}
 					if (MainVariables.ScrapData.Trim() == "") {
 						MainVariables.ScrapData = "N/A";
@@ -1117,14 +1110,12 @@ namespace DataScraper
 		void CaptureUrl()
 		{
 			try {
-				if (MainVariables.CaptureURL == true && ReferenceEquals(MainVariables.ScrapData, null) == false && MainVariables.ScrapData != "") {
+				if (MainVariables.CaptureURL == true && MainVariables.ScrapData != null && MainVariables.ScrapData != "") {
 					// Same pattern as the LINK fallback. With no match the cell becomes "N/A".
 					MatchCollection uriMatches = Regex.Matches(MainVariables.ScrapData, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
 					MainVariables.ScrapData = "";
-					
-					
 					foreach (Match uriMatch in uriMatches) {
-						MainVariables.ScrapData += uriMatch.Value.ToString() + "  ";
+						MainVariables.ScrapData += uriMatch.Value + "  ";
 					}
 					if (MainVariables.ScrapData.Trim() == "") {
 						MainVariables.ScrapData = "N/A";
@@ -1138,13 +1129,13 @@ namespace DataScraper
 		void CaptureEmail()
 		{
 			try {
-				if (MainVariables.CaptureEmail == true && ReferenceEquals(MainVariables.ScrapData, null) == false && MainVariables.ScrapData != "") {
+				if (MainVariables.CaptureEmail == true && MainVariables.ScrapData != null && MainVariables.ScrapData != "") {
 					// The top-level part must be 2 to 5 letters. With no match this leaves an
 					// empty string, which BindInGridview turns into "N/A".
 					MatchCollection uriMatches = Regex.Matches(MainVariables.ScrapData, @"([a-zA-Z0-9_\-\.]+)@([a-zA-Z0-9_\-\.]+)\.([a-zA-Z]{2,5})");
 					MainVariables.ScrapData = "";
 					foreach (Match uriMatch in uriMatches) {
-						MainVariables.ScrapData += uriMatch.Value.ToString() + "  ";
+						MainVariables.ScrapData += uriMatch.Value + "  ";
 					}
 				}
 			} catch (Exception ex) {
@@ -1178,7 +1169,7 @@ namespace DataScraper
 			                                       }));
 			Application.DoEvents();
 			try {
-				if ((AutoSaveFileLoc == "" || ReferenceEquals(AutoSaveFileLoc, null)) == false) {
+				if ((AutoSaveFileLoc == "" || AutoSaveFileLoc == null) == false) {
 					Filename = AutoSaveFileLoc;
 					// Filename is shared with Save and read by savethread_DoWork. RunWorkerAsync
 					// throwing while busy lands in the catch. The file is overwritten on every
@@ -1394,7 +1385,7 @@ namespace DataScraper
 					Filename = "";
 				}
 				try {
-					if ((Filename != "" && !ReferenceEquals(Filename, null))) {
+					if (Filename != "" && Filename != null) {
 						savethread.RunWorkerAsync();
 						while (savethread.IsBusy) {
 							Application.DoEvents();
@@ -1566,8 +1557,7 @@ namespace DataScraper
 			
 			// closeit prevents a second prompt once closing has been confirmed. If the prompt
 			// itself throws, the form closes.
-			if (closeit == true) {
-			} else {
+			if (closeit == false) {
 				try {
 					Nobugz.PatchMsgBox(new string[] {
 					                   	frmMain.lstAlertBox.Items[11].ToString(),
@@ -1590,7 +1580,7 @@ namespace DataScraper
 		void ApplyregEx()
 		{
 			try {
-				if (MainVariables.RegEXString.Length > 0 && ReferenceEquals(MainVariables.ScrapData, null) == false) {
+				if (MainVariables.RegEXString.Length > 0 && MainVariables.ScrapData != null) {
 					string tmpStr = MainVariables.ScrapData;
 					// This is not a regular expression but a literal marker with an optional "*".
 					// With a leading "*", the text before the marker is kept: "*kg" on "12 kg box"

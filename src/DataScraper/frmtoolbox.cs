@@ -158,7 +158,7 @@ namespace DataScraper
                     MatchCollection mc = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
                     foreach (Match m in mc)
                     {
-                        MainVariables.MatchString += m.Value.ToString();
+                        MainVariables.MatchString += m.Value;
                         break;
                     }
                     if (MainVariables.MatchString == null || MainVariables.MatchString == "")
@@ -269,12 +269,12 @@ namespace DataScraper
             {
                 CheckForSiblingsElement();
                 txt_capture.Text = Regex.Match(MainVariables.ActiveElement.outerHTML, "href\\s*=\\s*(?:\"(?<1>[^\"]*)\"|(?<1>\\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
-                if (txt_capture.Text == "" && txt_capture.Text == "")
+                if (txt_capture.Text == "")
                 {
                     MatchCollection mc = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
                     foreach (Match m in mc)
                     {
-                        txt_capture.Text += m.Value.ToString();
+                        txt_capture.Text += m.Value;
                         break;
                     }
                 }
@@ -312,7 +312,7 @@ namespace DataScraper
         {
             // Vetoes one close and then rearms the flag. Only the close right after a cancelled
             // column dialog or a menu-button click is stopped.
-            if (!(CloseForm))
+            if (!CloseForm)
             {
                 e.Cancel = true;
                 CloseForm = true;
@@ -359,12 +359,12 @@ namespace DataScraper
             else if (MainVariables.CaptureType == "LINK")
             {
                 txt_capture.Text = Regex.Match(MainVariables.ActiveElement.outerHTML, "href\\s*=\\s*(?:\"(?<1>[^\"]*)\"|(?<1>\\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
-                if (txt_capture.Text == "" && txt_capture.Text == "")
+                if (txt_capture.Text == "")
                 {
                     MatchCollection mc = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
                     foreach (Match m in mc)
                     {
-                        txt_capture.Text += m.Value.ToString();
+                        txt_capture.Text += m.Value;
                         break;
                     }
                 }
@@ -380,11 +380,11 @@ namespace DataScraper
 
             // If the parent has only this one child, the grandparent's children are stepped
             // through instead.
-            SiblingsElementCollection = (MSHTML.IHTMLElementCollection)MainVariables.ActiveElement.parentElement.children;
+            SiblingsElementCollection = MainVariables.ActiveElement.parentElement.children;
 
             if (!(SiblingsElementCollection.length > 1))
             {
-                SiblingsElementCollection = (MSHTML.IHTMLElementCollection)MainVariables.ActiveElement.parentElement.parentElement.children;
+                SiblingsElementCollection = MainVariables.ActiveElement.parentElement.parentElement.children;
             }
 
             // IndexNumber persists across clicks. With three children, clicks show items 0, 1 and
@@ -493,7 +493,7 @@ namespace DataScraper
 
         private void CaptureUrl()
         {
-            if (!(MainVariables.CaptureURL))
+            if (!MainVariables.CaptureURL)
             {
                 return;
             }
@@ -504,7 +504,7 @@ namespace DataScraper
             txt_capture.Text = "";
             foreach (Match m in matches)
             {
-                txt_capture.Text += m.Value.ToString() + "  ";
+                txt_capture.Text += m.Value + "  ";
             }
         }
 
@@ -522,7 +522,7 @@ namespace DataScraper
             txt_capture.Text = "";
             foreach (Match m in matches)
             {
-                txt_capture.Text += m.Value.ToString() + "  ";
+                txt_capture.Text += m.Value + "  ";
             }
         }
 
@@ -553,7 +553,7 @@ namespace DataScraper
             txt_capture.Text = "";
             foreach (Match m in matches)
             {
-                txt_capture.Text += m.Value.ToString() + "  ";
+                txt_capture.Text += m.Value + "  ";
             }
         }
 

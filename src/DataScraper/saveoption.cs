@@ -13,11 +13,6 @@ namespace DataScraper
 			foreach (Form Item in Application.OpenForms)
 			{
 				bool savein1;
-				
-				
-				
-				
-				
 				// Only a title of at least nine characters is compared, so Substring never throws;
 				// any open form whose title begins with "Data Save" preselects the second option
 				// and CSV.
@@ -28,7 +23,6 @@ namespace DataScraper
 					savein = true;
 					csv.Checked = true;
 					GlobalVariables.filetype = "";
-					savein = true;
 				}
 			}
 		}

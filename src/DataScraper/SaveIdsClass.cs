@@ -20,10 +20,9 @@ namespace DataScraper
         public static string GetID()
         {
             String rand_id_format = "";
-            int i = 0;
             int number_of_chars = 24;
             // Runs with i from 1 through 24 inclusive, adding exactly one character per pass.
-            for (i = 1; i <= number_of_chars; i++)
+            for (int i = 1; i <= number_of_chars; i++)
             {
                 int cycle = rand.Next(1, 36);
                 rand_id_format = rand_id_format + assign_rand_value(cycle);

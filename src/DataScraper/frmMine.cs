@@ -165,7 +165,7 @@ namespace DataScraper
 		string maintainURL(string url)
 		{
 			try {
-				Uri uriTemp = new Uri(url);
+				new Uri(url);
 			} catch {
 				string tempURL = GlobalVariables.browserURL;
 				Uri uriM = new Uri(tempURL);
@@ -190,8 +190,7 @@ namespace DataScraper
 					if (StopMine == true) {
 						break;
 					}
-					string tempURL = linkURL;
-					tempURL = maintainURL(linkURL);
+					string tempURL = maintainURL(linkURL);
 					dataGridView1.Invoke(new MethodInvoker(delegate {
 					                                       	try {
 					                                       		BrowserNavigation(tempURL);
@@ -655,16 +654,12 @@ namespace DataScraper
 		/// </summary>
 		string RemoveClassAndIndex(string LocaL)
 		{
-			try {
-				int FirstIndex = LocaL.IndexOf("[");
-				if (FirstIndex > 0) {
-					return LocaL.Substring(0, FirstIndex).ToUpper();
-				}
-				else {
-					return "";
-				}
-			} catch {
-				throw;
+			int FirstIndex = LocaL.IndexOf("[");
+			if (FirstIndex > 0) {
+				return LocaL.Substring(0, FirstIndex).ToUpper();
+			}
+			else {
+				return "";
 			}
 		}
 		
@@ -674,16 +669,12 @@ namespace DataScraper
 		/// </summary>
 		public static string RemoveClass(string Local)
 		{
-			try {
-				int FirstIndex = Local.IndexOf("]");
-				if (FirstIndex > 0) {
-					return Local.Substring(0, FirstIndex + 1).ToUpper();
-				}
-				else {
-					return "";
-				}
-			} catch {
-				throw;
+			int FirstIndex = Local.IndexOf("]");
+			if (FirstIndex > 0) {
+				return Local.Substring(0, FirstIndex + 1).ToUpper();
+			}
+			else {
+				return "";
 			}
 		}
 		
@@ -718,8 +709,7 @@ namespace DataScraper
 				List<IHTMLElement> MatchEleChild = new List<IHTMLElement>();
 				List<IHTMLElement> FilterValue = new List<IHTMLElement>();
 				bool FindNodeCount = false;
-				int ilevel = 1;
-				for (ilevel = 1; ilevel <= MainVariables.ArrayofGlobalXpath.Length - 1; ilevel++) {
+				for (int ilevel = 1; ilevel <= MainVariables.ArrayofGlobalXpath.Length - 1; ilevel++) {
 					Application.DoEvents();
 					if (StopMine == true) {
 						break;
@@ -765,9 +755,7 @@ namespace DataScraper
 								if (StopMine == true) {
 									break;
 								}
-								int Index1 = br.sourceIndex;
-								int Index2 = ChildEle.sourceIndex;
-								if (Index1 == Index2) {
+								if (br.sourceIndex == ChildEle.sourceIndex) {
 									break;
 								}
 								if (br.tagName.ToUpper() == ChildEle.tagName.ToUpper()) {
@@ -781,7 +769,6 @@ namespace DataScraper
 							// innerText matches only the literal "Null".
 							if (MainVariables.CaptureType == "MULTIPLE" && ilevel == MainVariables.ArrayofGlobalXpath.Length - 1) {
 								if (ChildEle.innerText != null) {
-									string tmpElement = ChildEle.innerText;
 									if (ChildEle.innerText.Trim() == MainVariables.RegEXString) {
 										MatchEle.Add(ChildEle);
 										FilterValue.Add(ChildEle);
@@ -804,9 +791,7 @@ namespace DataScraper
 									if (StopMine == true) {
 										break;
 									}
-									int Index1 = bChilde.sourceIndex;
-									int Index2 = ele.sourceIndex;
-									if (Index1 == Index2) {
+									if (bChilde.sourceIndex == ele.sourceIndex) {
 										break;
 									}
 									string tempclass = "";
@@ -1692,9 +1677,7 @@ namespace DataScraper
 				
 				StatusLabel.Text = "Idle!";
 				ToggleStart();
-				int countl = mainFrm.lstStatus.Count;
-				Thread dataMine;
-				dataMine = new Thread(new ThreadStart(this.addlistFun));
+				Thread dataMine = new Thread(new ThreadStart(this.addlistFun));
 				dataMine.Start();
 				// The worker reaches the grid through Invoke, and those calls are only serviced
 				// while this loop pumps messages. Blocking here instead, for example with Join,

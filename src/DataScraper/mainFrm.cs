@@ -12,7 +12,6 @@ namespace DataScraper
 	public partial class mainFrm : Form
 	{
 		internal static List<string> lstLink = new List<string>();
-		internal static List<string> lstStatus = new List<string>();
 		
 		public mainFrm()
 		{

@@ -12,11 +12,10 @@ namespace DataScraper
 			savefrm = null;
 			foreach (Form Item in Application.OpenForms)
 			{
-				bool savein1;
 				// Only a title of at least nine characters is compared, so Substring never throws;
 				// any open form whose title begins with "Data Save" preselects the second option
 				// and CSV.
-				savein1 = (Item.Text.Length >= 9 ? Item.Text.Substring(0, 9) == "Data Save" : false);
+				bool savein1 = Item.Text.Length >= 9 && Item.Text.Substring(0, 9) == "Data Save";
 				if (savein1)
 				{
 					radioButton2.Checked = true;

@@ -34,10 +34,10 @@ namespace DataScraper
 		int PauseFor = 0;
 		int RowsCount;
 		bool FireAutoPause = false;
-		int BowserTimeOut = 60;
+		int BrowserTimeOut = 60;
 		int AjaxTimeOut = 5;
 		int TimeOutCounter = 0;
-		int TimeElapaseCounter = 0;
+		int TimeElapsedCounter = 0;
 		Thread DataMine = null;
 		string[] ArrayUrl;
 		public static bool mine = false;
@@ -52,7 +52,7 @@ namespace DataScraper
 		int timeReset = 0;
 		int timeElapsed = 0;
 		bool closeit = false;
-		string recordCouter = "50";
+		string afterRecordText = "50";
 		
 		public frmMine(mainFrm mainForm)
 		{
@@ -69,7 +69,7 @@ namespace DataScraper
 		{
 			WebClient client = new WebClient();
 			int imageCount = 0;
-			bool middledest = false;
+			bool folderAsked = false;
 			bool DownLoadyes = false;
 			
 			//get all column name to first create column
@@ -111,7 +111,7 @@ namespace DataScraper
 					                                       			// Cancelling, or being unregistered, also sets the
 					                                       			// flag, so later image cells are neither prompted
 					                                       			// for nor downloaded.
-					                                       			if (middledest == false) {
+					                                       			if (folderAsked == false) {
 					                                       				FolderBrowserDialog fbd = new FolderBrowserDialog();
 					                                       				string path = fbd.Description = frmMain.lstAlertBox.Items[50].ToString();
 					                                       				fbd.SelectedPath = path;
@@ -121,23 +121,23 @@ namespace DataScraper
 					                                       						                   	frmMain.lstAlertBox.Items[10].ToString()
 					                                       					});
 					                                       						MessageBox.Show(frmMain.lstAlertBox.Items[17].ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					                                       						middledest = true;
+					                                       						folderAsked = true;
 					                                       					} else {
 					                                       						ImageSaveLoc = fbd.SelectedPath;
 					                                       						DownLoadyes = true;
-					                                       						middledest = true;
+					                                       						folderAsked = true;
 					                                       					}
 					                                       				} else {
-					                                       					middledest = true;
+					                                       					folderAsked = true;
 					                                       				}
 					                                       			}
 					                                       			if (DownLoadyes == true) {
-					                                       				string strImageUrll = maintainURL(mainFrm.lstListview.Items[row].SubItems[col].Text);
+					                                       				string strImageUrl = maintainURL(mainFrm.lstListview.Items[row].SubItems[col].Text);
 					                                       				// Files are named img0.jpg, img1.jpg and so on
 					                                       				// whatever the real format. The count advances only
 					                                       				// after a download returns, so a failed download's
 					                                       				// name is reused.
-					                                       				client.DownloadFile(new Uri(strImageUrll), ImageSaveLoc + "//img" + (imageCount) + ".jpg");
+					                                       				client.DownloadFile(new Uri(strImageUrl), ImageSaveLoc + "//img" + (imageCount) + ".jpg");
 					                                       				imageCount = imageCount + 1;
 					                                       			}
 					                                       		}
@@ -237,12 +237,12 @@ namespace DataScraper
 			                                       		browser.Navigate(URL);
 			                                       		
 			                                       		// Time_Out_Tick takes one from TimeOutCounter per
-			                                       		// second, so the wait ends after about BowserTimeOut
+			                                       		// second, so the wait ends after about BrowserTimeOut
 			                                       		// seconds. A Windows Forms timer only ticks while
 			                                       		// messages are pumped, which is why every wait loop
 			                                       		// here calls DoEvents.
 			                                       		Time_Out.Interval = 1000;
-			                                       		TimeOutCounter = BowserTimeOut;
+			                                       		TimeOutCounter = BrowserTimeOut;
 			                                       		Time_Out.Enabled = true;
 			                                       		Time_Out.Start();
 			                                       		while (browser.ReadyState != WebBrowserReadyState.Complete && StopMine == false && TimeOutCounter > 0) {
@@ -279,31 +279,31 @@ namespace DataScraper
 			                                       		TimeOutCounter = AjaxTimeOut;
 			                                       		Time_Out.Enabled = true;
 			                                       		Time_Out.Start();
-			                                       		TimeElapaseCounter = 0;
-			                                       		int heightElapase = height;
+			                                       		TimeElapsedCounter = 0;
+			                                       		int heightStep = height;
 			                                       		int TimeTemp = TimeOutCounter;
 			                                       		// Inside the loop TimeTemp is always positive,
 			                                       		// because the loop only runs while TimeOutCounter >
 			                                       		// 0 and nothing ticks between here and the loop
 			                                       		// check.
 			                                       		if (TimeOutCounter > 0) {
-			                                       			heightElapase = height / TimeTemp;
+			                                       			heightStep = height / TimeTemp;
 			                                       		}
-			                                       		int currentlyspent = TimeElapaseCounter;
+			                                       		int currentlyspent = TimeElapsedCounter;
 			                                       		while (TimeOutCounter > 0) {
 			                                       			Application.DoEvents();
 			                                       			// currentlyspent moves 2 per scroll and
-			                                       			// TimeElapaseCounter moves 1 per tick, so a scroll
+			                                       			// TimeElapsedCounter moves 1 per tick, so a scroll
 			                                       			// happens every two seconds. With AjaxTimeOut 5,
 			                                       			// scrolls fall at seconds 0, 2 and 4.
-			                                       			if (currentlyspent <= TimeElapaseCounter) {
+			                                       			if (currentlyspent <= TimeElapsedCounter) {
 			                                       				StatusLabel.Text = frmMain.lstAlertBox.Items[53].ToString() + URL + frmMain.lstAlertBox.Items[54].ToString() + TimeOutCounter.ToString() + ")";
 			                                       				// Navigating to a javascript: URL runs the script
 			                                       				// inside the loaded page without leaving it.
-			                                       				browser.Navigate("javascript:var s = function() { window.scrollBy(0," + heightElapase.ToString() + "); }; s();");
+			                                       				browser.Navigate("javascript:var s = function() { window.scrollBy(0," + heightStep.ToString() + "); }; s();");
 			                                       				currentlyspent = currentlyspent + 2;
 			                                       				height = browser.Document.Body.OffsetRectangle.Height;
-			                                       				heightElapase = height / TimeTemp;
+			                                       				heightStep = height / TimeTemp;
 			                                       			}
 			                                       			if (StopMine == true) {
 			                                       				break;
@@ -457,7 +457,7 @@ namespace DataScraper
 					// when it is not a number. rowsCountAsc counts cells written, not rows.
 					int tempRecord = 50;
 					try {
-						tempRecord = Convert.ToInt32(recordCouter);
+						tempRecord = Convert.ToInt32(afterRecordText);
 					} catch {
 						tempRecord = 50;
 					}
@@ -573,7 +573,7 @@ namespace DataScraper
 										break;
 									}
 									try {
-										tempRecord = Convert.ToInt32(recordCouter);
+										tempRecord = Convert.ToInt32(afterRecordText);
 									} catch {
 										tempRecord = 50;
 									}
@@ -602,7 +602,7 @@ namespace DataScraper
 				                                       	try {
 				                                       		int tempRecord = 50;
 				                                       		try {
-				                                       			tempRecord = Convert.ToInt32(recordCouter);
+				                                       			tempRecord = Convert.ToInt32(afterRecordText);
 				                                       		} catch {
 				                                       			tempRecord = 50;
 				                                       		}
@@ -652,11 +652,11 @@ namespace DataScraper
 		/// Returns the uppercased tag before the first "[": "div[2][main]" gives "DIV". Returns ""
 		/// when there is no "[" or it is first.
 		/// </summary>
-		string RemoveClassAndIndex(string LocaL)
+		string RemoveClassAndIndex(string Local)
 		{
-			int FirstIndex = LocaL.IndexOf("[");
+			int FirstIndex = Local.IndexOf("[");
 			if (FirstIndex > 0) {
-				return LocaL.Substring(0, FirstIndex).ToUpper();
+				return Local.Substring(0, FirstIndex).ToUpper();
 			}
 			else {
 				return "";
@@ -1018,12 +1018,12 @@ namespace DataScraper
 				                                       	try {
 				                                       		Application.DoEvents();
 				                                       		IsMinePause();
-				                                       		// ApplyregEx trims first. The URL, number and email
+				                                       		// ApplyRegEx trims first. The URL, number and email
 				                                       		// filters then each replace ScrapData with their
 				                                       		// matches joined by two spaces. A null or blank
 				                                       		// result becomes "N/A".
 				                                       		if (MainVariables.CaptureType != "FOLLOW" && MainVariables.CaptureType != "MULTIPLE" && MainVariables.CaptureType != "CLICK") {
-				                                       			ApplyregEx();
+				                                       			ApplyRegEx();
 				                                       			CaptureUrl();
 				                                       			CaptureNumber();
 				                                       			CaptureEmail();
@@ -1298,14 +1298,14 @@ namespace DataScraper
 					}
 					xmlNodelist = xmlDoc.SelectNodes("/Setting/Info/Timeout");
 					if (xmlNodelist.Count == 0) {
-						BowserTimeOut = 60;
+						BrowserTimeOut = 60;
 						AjaxTimeOut = 5;
 					}
 					foreach (XmlNode xx in xmlNodelist) {
 						try {
-							BowserTimeOut = Convert.ToInt32(xx["Browser"].InnerText);
+							BrowserTimeOut = Convert.ToInt32(xx["Browser"].InnerText);
 						} catch {
-							BowserTimeOut = 60;
+							BrowserTimeOut = 60;
 						}
 						
 						try {
@@ -1315,7 +1315,7 @@ namespace DataScraper
 						}
 					}
 				} else {
-					BowserTimeOut = 60;
+					BrowserTimeOut = 60;
 					AjaxTimeOut = 5;
 				}
 			} catch (Exception ex) {
@@ -1534,7 +1534,7 @@ namespace DataScraper
 			// The counter runs down for the load and scroll timeouts, and the elapsed count runs
 			// up to pace the scrolling.
 			TimeOutCounter = TimeOutCounter - 1;
-			TimeElapaseCounter = TimeElapaseCounter + 1;
+			TimeElapsedCounter = TimeElapsedCounter + 1;
 		}
 		
 		void frmMine_FormClosing(object sender, FormClosingEventArgs e)
@@ -1562,7 +1562,7 @@ namespace DataScraper
 			}
 		}
 		
-		void ApplyregEx()
+		void ApplyRegEx()
 		{
 			try {
 				if (MainVariables.RegEXString.Length > 0 && MainVariables.ScrapData != null) {
@@ -1572,16 +1572,16 @@ namespace DataScraper
 					// gives "12 ". Otherwise the text before the marker is dropped and the marker
 					// removed: "Price:*" on "Item Price: 20" gives " 20". A marker that is not
 					// found changes nothing.
-					int lfrmIndex = MainVariables.RegEXString.IndexOf("*");
-					int sIndex = tmpStr.IndexOf(MainVariables.RegEXString.Replace("*", ""));
-					if (lfrmIndex == 0) {
-						if (sIndex >= 0) {
-							tmpStr = tmpStr.Substring(0, sIndex);
+					int starIndex = MainVariables.RegEXString.IndexOf("*");
+					int keyIndex = tmpStr.IndexOf(MainVariables.RegEXString.Replace("*", ""));
+					if (starIndex == 0) {
+						if (keyIndex >= 0) {
+							tmpStr = tmpStr.Substring(0, keyIndex);
 						}
 						tmpStr = tmpStr.Replace(MainVariables.RegEXString, "");
 					} else {
-						if (sIndex > 0) {
-							tmpStr = tmpStr.Remove(0, sIndex);
+						if (keyIndex > 0) {
+							tmpStr = tmpStr.Remove(0, keyIndex);
 						}
 						tmpStr = tmpStr.Replace(MainVariables.RegEXString.Replace("*", ""), "");
 					}
@@ -1669,7 +1669,7 @@ namespace DataScraper
 				XmlNodeList xmlNodelist = xmlDoc.SelectNodes("/Setting/Info/AutoSave");
 				foreach (XmlNode xx in xmlNodelist) {
 					frmSettings.autoSave = Convert.ToBoolean(xx["Checked"].InnerText);
-					recordCouter = xx["AfterRecord"].InnerText;
+					afterRecordText = xx["AfterRecord"].InnerText;
 					AutoSaveFileLoc = xx["SaveFile"].InnerText;
 				}
 			}

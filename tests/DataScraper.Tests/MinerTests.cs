@@ -271,7 +271,7 @@ namespace DataScraper.Tests
 				foreach (string timeout in new[] { "", "<Timeout></Timeout>" }) {
 					Ui.Settings("false", "50", "", "false", timeout);
 					frmMine miner = Ui.Miner();
-					Assert.Equal(60, Ui.Get<int>(miner, "BowserTimeOut"));
+					Assert.Equal(60, Ui.Get<int>(miner, "BrowserTimeOut"));
 					Assert.Equal(5, Ui.Get<int>(miner, "AjaxTimeOut"));
 				}
 			});

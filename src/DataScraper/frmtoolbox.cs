@@ -19,10 +19,10 @@ namespace DataScraper
         private TableLayoutPanel tableLayoutPanel2;
         private Button btn_capturetxt;
         private Button btn_captureHtml;
-        private Button btn_imageURl;
-        private Button btn_click;
+        private Button btn_imageURL;
+        private Button btn_moreoptions;
         private Button btn_movetonext;
-        private Button btn_CongigClick;
+        private Button btn_ConfigClick;
         private Button btn_captureLink;
         private Button btn_nxtpagelink;
         internal TextBox txt_capture;
@@ -123,9 +123,9 @@ namespace DataScraper
                             }
                         }
                     }
-                    catch (Exception exx)
+                    catch (Exception ex)
                     {
-                        toolStripStatusLabel2.Text = exx.Message;
+                        toolStripStatusLabel2.Text = ex.Message;
                     }
                 }
 
@@ -143,11 +143,11 @@ namespace DataScraper
                 MainVariables.MatchString = Regex.Match(MainVariables.ActiveElement.outerHTML, "<img[^>]*?src\\s*=\\s*[\"']?([^'\" >]+?)[ '\"][^>]*?>", RegexOptions.IgnoreCase).Groups[1].Value;
                 if (MainVariables.MatchString == null || MainVariables.MatchString == "")
                 {
-                    btn_imageURl.Enabled = false;
+                    btn_imageURL.Enabled = false;
                 }
                 else
                 {
-                    btn_imageURl.Enabled = true;
+                    btn_imageURL.Enabled = true;
                 }
 
                 MainVariables.MatchString = Regex.Match(MainVariables.ActiveElement.outerHTML, "href\\s*=\\s*(?:\"(?<1>[^\"]*)\"|(?<1>\\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
@@ -242,7 +242,7 @@ namespace DataScraper
             openColumnNameForm();
         }
 
-        private void btn_imageURl_Click(object sender, EventArgs e)
+        private void btn_imageURL_Click(object sender, EventArgs e)
         {
             CheckForSiblingsElement();
 
@@ -319,13 +319,13 @@ namespace DataScraper
             }
         }
 
-        private void btn_click_MouseClick(object sender, MouseEventArgs e)
+        private void btn_moreoptions_MouseDown(object sender, MouseEventArgs e)
         {
-            // btn_click carries DialogResult.OK like the other buttons. Clearing the flag makes
+            // btn_moreoptions carries DialogResult.OK like the other buttons. Clearing the flag makes
             // FormClosing veto a close that follows, so the window stays open while the menu is
             // used.
             CloseForm = false;
-            moreoptions.Show(btn_click, e.X, e.Y);
+            moreoptions.Show(btn_moreoptions, e.X, e.Y);
         }
 
         private void moreContentToolStripMenuItem_Click(object sender, EventArgs e)
@@ -475,7 +475,7 @@ namespace DataScraper
             pnl_regex.Visible = false;
         }
 
-        private void btn_CongigClick_Click(object sender, EventArgs e)
+        private void btn_ConfigClick_Click(object sender, EventArgs e)
         {
             MainVariables.CaptureType = "CLICK";
             GlobalVariables.startCaptureStartForClick = true;
@@ -574,10 +574,10 @@ namespace DataScraper
             tableLayoutPanel2 = new TableLayoutPanel();
             btn_capturetxt = new Button();
             btn_captureHtml = new Button();
-            btn_imageURl = new Button();
-            btn_click = new Button();
+            btn_imageURL = new Button();
+            btn_moreoptions = new Button();
             btn_movetonext = new Button();
-            btn_CongigClick = new Button();
+            btn_ConfigClick = new Button();
             btn_captureLink = new Button();
             btn_nxtpagelink = new Button();
             txt_capture = new TextBox();
@@ -616,10 +616,10 @@ namespace DataScraper
             resources.ApplyResources(tableLayoutPanel2, "tableLayoutPanel2");
             tableLayoutPanel2.Controls.Add(btn_capturetxt, 0, 0);
             tableLayoutPanel2.Controls.Add(btn_captureHtml, 1, 0);
-            tableLayoutPanel2.Controls.Add(btn_imageURl, 0, 1);
-            tableLayoutPanel2.Controls.Add(btn_click, 1, 3);
+            tableLayoutPanel2.Controls.Add(btn_imageURL, 0, 1);
+            tableLayoutPanel2.Controls.Add(btn_moreoptions, 1, 3);
             tableLayoutPanel2.Controls.Add(btn_movetonext, 0, 2);
-            tableLayoutPanel2.Controls.Add(btn_CongigClick, 0, 3);
+            tableLayoutPanel2.Controls.Add(btn_ConfigClick, 0, 3);
             tableLayoutPanel2.Controls.Add(btn_captureLink, 1, 1);
             tableLayoutPanel2.Controls.Add(btn_nxtpagelink, 1, 2);
             tableLayoutPanel2.Name = "tableLayoutPanel2";
@@ -650,31 +650,31 @@ namespace DataScraper
             btn_captureHtml.UseVisualStyleBackColor = false;
             btn_captureHtml.Click += new EventHandler(btn_captureHtml_Click);
             // 
-            // btn_imageURl
+            // btn_imageURL
             // 
-            resources.ApplyResources(btn_imageURl, "btn_imageURl");
-            btn_imageURl.BackColor = Color.WhiteSmoke;
-            btn_imageURl.DialogResult = DialogResult.OK;
-            btn_imageURl.FlatAppearance.BorderColor = Color.SteelBlue;
-            btn_imageURl.FlatAppearance.MouseDownBackColor = Color.WhiteSmoke;
-            btn_imageURl.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
-            btn_imageURl.ForeColor = Color.MidnightBlue;
-            btn_imageURl.Name = "btn_imageURl";
-            btn_imageURl.UseVisualStyleBackColor = false;
-            btn_imageURl.Click += new EventHandler(btn_imageURl_Click);
+            resources.ApplyResources(btn_imageURL, "btn_imageURL");
+            btn_imageURL.BackColor = Color.WhiteSmoke;
+            btn_imageURL.DialogResult = DialogResult.OK;
+            btn_imageURL.FlatAppearance.BorderColor = Color.SteelBlue;
+            btn_imageURL.FlatAppearance.MouseDownBackColor = Color.WhiteSmoke;
+            btn_imageURL.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
+            btn_imageURL.ForeColor = Color.MidnightBlue;
+            btn_imageURL.Name = "btn_imageURL";
+            btn_imageURL.UseVisualStyleBackColor = false;
+            btn_imageURL.Click += new EventHandler(btn_imageURL_Click);
             // 
-            // btn_click
+            // btn_moreoptions
             // 
-            resources.ApplyResources(btn_click, "btn_click");
-            btn_click.BackColor = Color.WhiteSmoke;
-            btn_click.DialogResult = DialogResult.OK;
-            btn_click.FlatAppearance.BorderColor = Color.SteelBlue;
-            btn_click.FlatAppearance.MouseDownBackColor = Color.WhiteSmoke;
-            btn_click.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
-            btn_click.ForeColor = Color.MidnightBlue;
-            btn_click.Name = "btn_click";
-            btn_click.UseVisualStyleBackColor = false;
-            btn_click.MouseDown += new MouseEventHandler(btn_click_MouseClick);
+            resources.ApplyResources(btn_moreoptions, "btn_moreoptions");
+            btn_moreoptions.BackColor = Color.WhiteSmoke;
+            btn_moreoptions.DialogResult = DialogResult.OK;
+            btn_moreoptions.FlatAppearance.BorderColor = Color.SteelBlue;
+            btn_moreoptions.FlatAppearance.MouseDownBackColor = Color.WhiteSmoke;
+            btn_moreoptions.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
+            btn_moreoptions.ForeColor = Color.MidnightBlue;
+            btn_moreoptions.Name = "btn_moreoptions";
+            btn_moreoptions.UseVisualStyleBackColor = false;
+            btn_moreoptions.MouseDown += new MouseEventHandler(btn_moreoptions_MouseDown);
             // 
             // btn_movetonext
             // 
@@ -689,18 +689,18 @@ namespace DataScraper
             btn_movetonext.UseVisualStyleBackColor = false;
             btn_movetonext.Click += new EventHandler(btn_movetonext_Click);
             // 
-            // btn_CongigClick
+            // btn_ConfigClick
             // 
-            resources.ApplyResources(btn_CongigClick, "btn_CongigClick");
-            btn_CongigClick.BackColor = Color.WhiteSmoke;
-            btn_CongigClick.DialogResult = DialogResult.OK;
-            btn_CongigClick.FlatAppearance.BorderColor = Color.SteelBlue;
-            btn_CongigClick.FlatAppearance.MouseDownBackColor = Color.WhiteSmoke;
-            btn_CongigClick.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
-            btn_CongigClick.ForeColor = Color.MidnightBlue;
-            btn_CongigClick.Name = "btn_CongigClick";
-            btn_CongigClick.UseVisualStyleBackColor = false;
-            btn_CongigClick.Click += new EventHandler(btn_CongigClick_Click);
+            resources.ApplyResources(btn_ConfigClick, "btn_ConfigClick");
+            btn_ConfigClick.BackColor = Color.WhiteSmoke;
+            btn_ConfigClick.DialogResult = DialogResult.OK;
+            btn_ConfigClick.FlatAppearance.BorderColor = Color.SteelBlue;
+            btn_ConfigClick.FlatAppearance.MouseDownBackColor = Color.WhiteSmoke;
+            btn_ConfigClick.FlatAppearance.MouseOverBackColor = Color.WhiteSmoke;
+            btn_ConfigClick.ForeColor = Color.MidnightBlue;
+            btn_ConfigClick.Name = "btn_ConfigClick";
+            btn_ConfigClick.UseVisualStyleBackColor = false;
+            btn_ConfigClick.Click += new EventHandler(btn_ConfigClick_Click);
             // 
             // btn_captureLink
             // 
@@ -754,7 +754,7 @@ namespace DataScraper
             // 
             resources.ApplyResources(moreoptions, "moreoptions");
             moreoptions.Items.AddRange(new ToolStripItem[] { followingtext, moreContentToolStripMenuItem, regexToolStripMenuItem, captureURLToolStripMenuItem, captureNumberToolStripMenuItem, captureEmailToolStripMenuItem });
-            moreoptions.Name = "contextMenuStrip1";
+            moreoptions.Name = "moreoptions";
             // 
             // followingtext
             // 

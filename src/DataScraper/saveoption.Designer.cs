@@ -12,7 +12,7 @@ namespace DataScraper
 			this.radioButton2 = new System.Windows.Forms.RadioButton();
 			this.csv = new System.Windows.Forms.RadioButton();
 			this.savebtn = new System.Windows.Forms.Button();
-			this.ledit1 = new System.Windows.Forms.Button();
+			this.cancelbtn = new System.Windows.Forms.Button();
 			this.grp_type = new System.Windows.Forms.GroupBox();
 			this.grp_type.SuspendLayout();
 			this.SuspendLayout();
@@ -66,25 +66,25 @@ namespace DataScraper
 			this.savebtn.Text = "Save";
 			this.savebtn.Click += new System.EventHandler(this.savebtn_Click);
 			// 
-			// ledit1
+			// cancelbtn
 			// 
-			this.ledit1.Location = new System.Drawing.Point(205, 135);
-			this.ledit1.Name = "ledit1";
-			this.ledit1.Size = new System.Drawing.Size(75, 23);
-			this.ledit1.Text = "Cancel";
-			this.ledit1.Click += new System.EventHandler(this.ledit1_Click);
+			this.cancelbtn.Location = new System.Drawing.Point(205, 135);
+			this.cancelbtn.Name = "cancelbtn";
+			this.cancelbtn.Size = new System.Drawing.Size(75, 23);
+			this.cancelbtn.Text = "Cancel";
+			this.cancelbtn.Click += new System.EventHandler(this.cancelbtn_Click);
 			// 
 			// saveoption
 			// 
 			this.AcceptButton = this.savebtn;
-			this.CancelButton = this.ledit1;
+			this.CancelButton = this.cancelbtn;
 			this.ClientSize = new System.Drawing.Size(292, 170);
 			this.Controls.Add(this.lbl_prompt);
 			this.Controls.Add(this.radioButton1);
 			this.Controls.Add(this.radioButton2);
 			this.Controls.Add(this.grp_type);
 			this.Controls.Add(this.savebtn);
-			this.Controls.Add(this.ledit1);
+			this.Controls.Add(this.cancelbtn);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -110,6 +110,6 @@ namespace DataScraper
 		private System.Windows.Forms.RadioButton csv;
 		private System.Windows.Forms.GroupBox grp_type;
 		private System.Windows.Forms.Button savebtn;
-		private System.Windows.Forms.Button ledit1;
+		private System.Windows.Forms.Button cancelbtn;
 	}
 }

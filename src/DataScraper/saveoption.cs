@@ -26,7 +26,7 @@ namespace DataScraper
 			}
 		}
 		
-		private void ledit1_Click(object sender, EventArgs e)
+		private void cancelbtn_Click(object sender, EventArgs e)
 		{
 			Close();
 		}

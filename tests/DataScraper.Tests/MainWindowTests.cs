@@ -93,7 +93,7 @@ namespace DataScraper.Tests
 			Ui.Run(() => {
 				mainFrm main = Ui.Open(Ui.File("list.html", List));
 				Ui.Answer(Ui.On<frmtoolbox>(toolbox => {
-					Button more = Ui.Get<Button>(toolbox, "btn_click");
+					Button more = Ui.Get<Button>(toolbox, "btn_moreoptions");
 					typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(more, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
 					more.PerformClick();
 				}), Ui.On<frmtoolbox>(toolbox => {
@@ -118,7 +118,7 @@ namespace DataScraper.Tests
 			Ui.Run(() => {
 				string page = Ui.File("list.html", "<html><body><p><a href=\"more.html\">More</a> fruit</p></body></html>");
 				mainFrm main = Ui.Open(page);
-				Ui.Answer(Ui.Capture("btn_CongigClick"));
+				Ui.Answer(Ui.Capture("btn_ConfigClick"));
 				Ui.Pick(main, "A  More");
 				Assert.Equal("CLICK", MainVariables.Config[0].Type);
 				main.btn_mine.PerformClick();

@@ -245,9 +245,6 @@ namespace DataScraper
 			                                       		TimeOutCounter = BrowserTimeOut;
 			                                       		Time_Out.Enabled = true;
 			                                       		Time_Out.Start();
-			                                       		while (browser.ReadyState != WebBrowserReadyState.Complete && StopMine == false && TimeOutCounter > 0) {
-			                                       			Application.DoEvents();
-			                                       		}
 			                                       		
 			                                       		//for navigation
 			                                       		try {
